@@ -22,6 +22,8 @@ namespace PCKassaRestAPICallExample
             _rClient = Authorize(baseUrl, username, password);
 
             SaveOrder();
+
+            GetSales();
         }
 
         class SalesData
